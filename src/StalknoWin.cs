@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[System.Serializable]
+public class StalknoWin : MonoBehaviour
+{
+	public Rigidbody bullet;
+	public Transform startPoint;
+	public Transform levelSuccess;
+	
+	public void Start ()
+	{
+		this.gameObject.tag = "ololo";
+	}
+	
+	public void OnTriggerEnter ( Collider  other   )
+	{
+	    bool w = true;
+		// Disabling ChangCamers below turns this check into a one-time latch, so a second Finish
+		// contact spawns nothing.
+		if (other.tag == "Finish" && ((ChangCamers)GameObject.Find ("mCams").GetComponent(typeof(ChangCamers))).enabled == w)
+		{
+			((ChangCamers)GameObject.Find ("mCams").GetComponent(typeof(ChangCamers))).enabled = false;
+			var triple  = Instantiate (bullet , startPoint.position, startPoint.rotation) as Rigidbody;	
+			Instantiate(levelSuccess);
+		}
+	}
+}
