@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class mcams : MonoBehaviour
+public class ChangCamers : MonoBehaviour
 {
 	public Camera FirstCamera ;
 	public Camera SecondCamera ;	

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+[System.Serializable]
+public class coloro : MonoBehaviour
+{
+	// The highlight of the current waypoint in points.
+	static public Color ah = Color.yellow;
+}

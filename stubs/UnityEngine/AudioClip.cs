@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine, which cannot be had here: only what the scripts call.
+namespace UnityEngine;
+
+public class AudioClip : Object
+{
+}

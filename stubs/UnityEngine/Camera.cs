@@ -1,0 +1,9 @@
+// Stand-in for the Unity engine, which cannot be had here: only what the scripts call.
+namespace UnityEngine;
+
+public class Camera : Behaviour
+{
+	public float far;
+
+	public float[] layerCullDistances;
+}

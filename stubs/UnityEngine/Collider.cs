@@ -1,0 +1,9 @@
+// Stand-in for the Unity engine, which cannot be had here: only what the scripts call.
+namespace UnityEngine;
+
+public class Collider : Component
+{
+	public bool enabled = true;
+
+	public bool isTrigger;
+}
