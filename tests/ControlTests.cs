@@ -36,12 +36,18 @@ public class ControlTests : SceneTest
 		Assert.Equal(10, car.position.z, 3);
 	}
 
-	[Fact]
-	public void GasButtonSetsMoshe()
+	// The gas button alone, with the race on: the brake's own script is switched off after active's Start.
+	void GasAlone()
 	{
 		Frames(1);
 		level.brake.GetComponent<TouchButtonTormoz>().enabled = false;
 		RaceOn();
+	}
+
+	[Fact]
+	public void GasButtonSetsMoshe()
+	{
+		GasAlone();
 		Touching(Level.Tap(level.gas, TouchPhase.Began));
 		Frames(1);
 		Assert.Equal(1, MycarControl.moshe);
@@ -58,9 +64,7 @@ public class ControlTests : SceneTest
 	[Fact]
 	public void BothPedalsBrakeAndIoElsewhereKeepsMoshe()
 	{
-		Frames(1);
-		level.brake.GetComponent<TouchButtonTormoz>().enabled = false;
-		RaceOn();
+		GasAlone();
 		Touching(Level.Tap(level.gas, TouchPhase.Began), Level.Tap(level.brake, TouchPhase.Began));
 		Frames(1);
 		Assert.Equal(-1, MycarControl.moshe);

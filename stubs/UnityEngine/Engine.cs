@@ -26,8 +26,14 @@ public static class Engine
 		foreach (MonoBehaviour b in scripts) if (awoken.Add(b)) Send(b, "Awake");
 		foreach (var r in routines.ToList())
 		{
-			if (!scripts.Contains(r.Value.owner)) routines.Remove(r.Key);
-			else if ((routines[r.Key] = (r.Value.owner, r.Value.wait - Time.deltaTime)).wait <= 0) Step(r.Key, r.Value.owner);
+			if (!scripts.Contains(r.Value.owner))
+			{
+				routines.Remove(r.Key);
+				continue;
+			}
+			float wait = r.Value.wait - Time.deltaTime;
+			routines[r.Key] = (r.Value.owner, wait);
+			if (wait <= 0) Step(r.Key, r.Value.owner);
 		}
 		foreach (MonoBehaviour b in scripts) if (b.enabled && started.Add(b) && Send(b, "Start") is IEnumerator routine) Step(routine, b);
 		foreach (MonoBehaviour b in scripts) if (b.enabled && b.gameObject.active && started.Contains(b)) Send(b, "Update");
