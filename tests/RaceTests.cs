@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -34,12 +35,10 @@ public class RaceTests : SceneTest
 		Assert.Same(level.race.Sound, level.car.GetComponent<AudioSource>().played.Single());
 	}
 
-	[Fact]
-	public void ThreeWaypointsHideTheRestAndLeadToTheEnd()
+	// Meets each waypoint in turn; after the last one the end is shown and the arrow points at it.
+	void RaceThrough(IEnumerable<GameObject> waypoints)
 	{
-		Frames(2);
-		Assert.False(level.waypoints[3].active || level.waypoints[9].active || level.end.active);
-		foreach (GameObject waypoint in level.waypoints.Take(3))
+		foreach (GameObject waypoint in waypoints)
 		{
 			Engine.Contact(level.car, waypoint);
 			Frames(1);
@@ -49,18 +48,20 @@ public class RaceTests : SceneTest
 	}
 
 	[Fact]
+	public void ThreeWaypointsHideTheRestAndLeadToTheEnd()
+	{
+		Frames(2);
+		Assert.False(level.waypoints[3].active || level.waypoints[9].active || level.end.active);
+		RaceThrough(level.waypoints.Take(3));
+	}
+
+	[Fact]
 	public void TenWaypointsReachProgressElevenAndTheEnd()
 	{
 		level.race.prval = 10;
 		Frames(2);
-		foreach (GameObject waypoint in level.waypoints)
-		{
-			Engine.Contact(level.car, waypoint);
-			Frames(1);
-		}
+		RaceThrough(level.waypoints);
 		Assert.Equal(11, level.race.Progress);
-		Assert.True(level.end.active);
-		Assert.Same(level.end.transform, level.arrow.GetComponent<arrow>().target);
 	}
 
 	[Fact]
