@@ -36,7 +36,7 @@ public class CheckpointTrigger : MonoBehaviour
 			 ffff.x=fff=f;
 			 GameObject.Find("restart").transform.position=ffff;
 			
-			((ChangCamers) GameObject.Find("mCams").GetComponent(typeof(ChangCamers))).enabled=false;
+			GameObject.Find("mCams").GetComponent<ChangCamers>().enabled=false;
 			Destroy(ALL,0);
 		}
 	}

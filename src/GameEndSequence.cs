@@ -21,7 +21,7 @@ public class GameEndSequence : MonoBehaviour
 		// From here time is frozen, so anything waiting on scaled time stalls.
 		Time.timeScale = 0;
 		Destroy (GameObject.Find ("Player Relative Controls"),0);
-		((ChangCamers)GameObject.Find ("mCams").GetComponent(typeof(ChangCamers))).enabled = false;
+		GameObject.Find ("mCams").GetComponent<ChangCamers>().enabled = false;
 		var triple  = Instantiate (bullet , startPoint.position, startPoint.rotation) as Rigidbody;	
 		Instantiate(levelSuccess);
 	}

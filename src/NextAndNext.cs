@@ -33,7 +33,7 @@ public class NextAndNext : MonoBehaviour
 
 
 			Instantiate(levelSuccess);
-			((AudioSource)GetComponent<AudioSource>()).PlayOneShot(SuccessSound);
+			GetComponent<AudioSource>().PlayOneShot(SuccessSound);
 		}
 	}
 }

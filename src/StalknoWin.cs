@@ -17,9 +17,9 @@ public class StalknoWin : MonoBehaviour
 	    bool w = true;
 		// Disabling ChangCamers below turns this check into a one-time latch, so a second Finish
 		// contact spawns nothing.
-		if (other.tag == "Finish" && ((ChangCamers)GameObject.Find ("mCams").GetComponent(typeof(ChangCamers))).enabled == w)
+		if (other.tag == "Finish" && GameObject.Find ("mCams").GetComponent<ChangCamers>().enabled == w)
 		{
-			((ChangCamers)GameObject.Find ("mCams").GetComponent(typeof(ChangCamers))).enabled = false;
+			GameObject.Find ("mCams").GetComponent<ChangCamers>().enabled = false;
 			var triple  = Instantiate (bullet , startPoint.position, startPoint.rotation) as Rigidbody;	
 			Instantiate(levelSuccess);
 		}

@@ -7,7 +7,7 @@ public class TouchButtonGaz : MonoBehaviour
 	
 	public void Start ()
 	{
-		 ((Camera)GameObject.Find("Camera2").GetComponent(typeof(Camera))).far = 300; 
+		 GameObject.Find("Camera2").GetComponent<Camera>().far = 300; 
 	}
 	
 	public void Update ()

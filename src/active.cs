@@ -9,7 +9,7 @@ public class active : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		((Behaviour)gameObject.GetComponent(typeof(TouchButtonTormoz))).enabled = true;
+		gameObject.GetComponent<TouchButtonTormoz>().enabled = true;
 	}
 
 	public virtual void Update()
