@@ -52,9 +52,8 @@ public class CameraAccelerate : MonoBehaviour
 		}
 		// Limits the camera roll; with maxAngleX 0.5, a tilt x of 0.8 becomes 0.5.
 		acceleration.x = Mathf.Clamp(acceleration.x, -maxAngleX, maxAngleX);
-		float tilt = 0f - acceleration.x;
 		Quaternion rotation = cameraTransform.rotation;
-		rotation.x = tilt;
+		rotation.x = 0f - acceleration.x;
 		cameraTransform.rotation = rotation;
 	}
 }

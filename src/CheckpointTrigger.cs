@@ -22,19 +22,15 @@ public class CheckpointTrigger : MonoBehaviour
 			
 			
 			
-			 int k=1;
-			 float kkk;
-			 Vector3 kkkk=GameObject.Find("io").transform.position;
-			 kkkk.y=kkk=k;
-			 GameObject.Find("io").transform.position=kkkk;
+			 Vector3 ioPosition=GameObject.Find("io").transform.position;
+			 ioPosition.y=1;
+			 GameObject.Find("io").transform.position=ioPosition;
 			
 			
-			 float f=0.82f;
-			 float fff;
-			 Vector3 ffff=GameObject.Find("restart").transform.position;
+			 Vector3 restartPosition=GameObject.Find("restart").transform.position;
 			 // Only x changes, to 0.82; the struct copy must be assigned back to move "restart".
-			 ffff.x=fff=f;
-			 GameObject.Find("restart").transform.position=ffff;
+			 restartPosition.x=0.82f;
+			 GameObject.Find("restart").transform.position=restartPosition;
 			
 			GameObject.Find("mCams").GetComponent<ChangCamers>().enabled=false;
 			Destroy(ALL,0);

@@ -22,7 +22,7 @@ public class GameEndSequence : MonoBehaviour
 		Time.timeScale = 0;
 		Destroy (GameObject.Find ("Player Relative Controls"),0);
 		GameObject.Find ("mCams").GetComponent<ChangCamers>().enabled = false;
-		var triple  = Instantiate (bullet , startPoint.position, startPoint.rotation) as Rigidbody;	
+		Instantiate (bullet , startPoint.position, startPoint.rotation);	
 		Instantiate(levelSuccess);
 	}
 }

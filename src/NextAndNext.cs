@@ -19,17 +19,13 @@ public class NextAndNext : MonoBehaviour
 	{
 		if(other.tag == "Finish"){
 			Destroy(GameObject.Find("main"),0);
-			int k=3;
-			 float kkk;
-			 Vector3 kkkk=GameObject.Find("io").transform.position;
+			 Vector3 ioPosition=GameObject.Find("io").transform.position;
 			 // Position is a struct copy, so its y is set to 3 with x and z kept, then written
 			 // back.
-			 kkkk.y=kkk=k;
-			 GameObject.Find("io").transform.position=kkkk;
+			 ioPosition.y=3;
+			 GameObject.Find("io").transform.position=ioPosition;
 			Time.timeScale=0;
-			Rigidbody newBullet;
-
-			newBullet = (Rigidbody)Instantiate(bullet, startPoint.position, startPoint.rotation);
+			Instantiate(bullet, startPoint.position, startPoint.rotation);
 
 
 			Instantiate(levelSuccess);

@@ -14,13 +14,12 @@ public class StalknoWin : MonoBehaviour
 	
 	public void OnTriggerEnter ( Collider  other   )
 	{
-	    bool w = true;
 		// Disabling ChangCamers below turns this check into a one-time latch, so a second Finish
 		// contact spawns nothing.
-		if (other.tag == "Finish" && GameObject.Find ("mCams").GetComponent<ChangCamers>().enabled == w)
+		if (other.tag == "Finish" && GameObject.Find ("mCams").GetComponent<ChangCamers>().enabled)
 		{
 			GameObject.Find ("mCams").GetComponent<ChangCamers>().enabled = false;
-			var triple  = Instantiate (bullet , startPoint.position, startPoint.rotation) as Rigidbody;	
+			Instantiate (bullet , startPoint.position, startPoint.rotation);	
 			Instantiate(levelSuccess);
 		}
 	}

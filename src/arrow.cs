@@ -21,9 +21,8 @@ public class arrow : MonoBehaviour
 	
 	public void Update ()
 	{
- bool   p = true;
 		// Mini arrows copy the owner's target each frame; only the owner is retargeted.
-		if (ismini == p)target = owner.GetComponent<arrow>().target;
+		if (ismini)target = owner.GetComponent<arrow>().target;
  // Turns speed×deltaTime of the remaining angle; e.g. 5×0.02 gives 10%.
  myTransform.rotation = Quaternion . Slerp (myTransform.rotation, Quaternion . LookRotation (target.position - myTransform.position), rotationSpeed * (Time.deltaTime));
 	}

@@ -36,7 +36,7 @@ public class timer : MonoBehaviour
 		{
 			Time.timeScale = 0f;
 			UnityEngine.Object.Destroy(GameObject.Find("Player Relative Controls"), 0f);
-			Rigidbody rigidbody = UnityEngine.Object.Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
+			UnityEngine.Object.Instantiate(bullet, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(levelFail);
 			// While paused, deltaTime is 0, so this keeps the block from firing again.
 			timer1 = 0.5f;

@@ -13,11 +13,10 @@ public class zaxis : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 acceleration = Input.acceleration;
-		Vector3 zero = Vector3.zero;
+		Vector3 turn = Vector3.zero;
 		// Rotation is per frame, not per second. With x 0.5 and speed 10, that is -5 degrees per
 		// frame.
-		zero.z = 0f - acceleration.x;
-		transform.Rotate(zero * speed);
+		turn.z = 0f - Input.acceleration.x;
+		transform.Rotate(turn * speed);
 	}
 }
