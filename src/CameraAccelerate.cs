@@ -46,14 +46,14 @@ public class CameraAccelerate : MonoBehaviour
 	{
 		Vector3 acceleration = Input.acceleration.normalized;
 		// True when |x| >= turnHit, so small tilts inside the band are ignored.
-		if (!(acceleration.x < turnHit) || !(acceleration.x > -turnHit))
+		if (acceleration.x >= turnHit || acceleration.x <= -turnHit)
 		{
 			newAngle.y += acceleration.x * speed * Time.deltaTime;
 		}
 		// Limits the camera roll; with maxAngleX 0.5, a tilt x of 0.8 becomes 0.5.
 		acceleration.x = Mathf.Clamp(acceleration.x, -maxAngleX, maxAngleX);
 		Quaternion rotation = cameraTransform.rotation;
-		rotation.x = 0f - acceleration.x;
+		rotation.x = -acceleration.x;
 		cameraTransform.rotation = rotation;
 	}
 }

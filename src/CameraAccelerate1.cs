@@ -39,7 +39,7 @@ public class CameraAccelerate1 : MonoBehaviour
 	{
 		Vector3 acceleration = Input.acceleration.normalized;
 		// Dead zone: tilts with |x| below turnHit (0.2) are skipped.
-		if (!(acceleration.x < turnHit) || !(acceleration.x > -turnHit))
+		if (acceleration.x >= turnHit || acceleration.x <= -turnHit)
 		{
 			newAngle.y += acceleration.x * speed * Time.deltaTime;
 		}

@@ -27,17 +27,17 @@ public class timer : MonoBehaviour
 	public virtual void Update()
 	{
 		// Text turns red at 10 seconds or less.
-		if (!(timer1 > 10f))
+		if (timer1 <= 10f)
 		{
 			guiText.material.color = Color.red;
 		}
 		TimerStart();
-		if (!(timer1 > 0f))
+		if (timer1 <= 0f)
 		{
 			Time.timeScale = 0f;
-			UnityEngine.Object.Destroy(GameObject.Find("Player Relative Controls"), 0f);
-			UnityEngine.Object.Instantiate(bullet, transform.position, transform.rotation);
-			UnityEngine.Object.Instantiate(levelFail);
+			Destroy(GameObject.Find("Player Relative Controls"), 0f);
+			Instantiate(bullet, transform.position, transform.rotation);
+			Instantiate(levelFail);
 			// While paused, deltaTime is 0, so this keeps the block from firing again.
 			timer1 = 0.5f;
 		}

@@ -16,7 +16,7 @@ public class zaxis : MonoBehaviour
 		Vector3 turn = Vector3.zero;
 		// Rotation is per frame, not per second. With x 0.5 and speed 10, that is -5 degrees per
 		// frame.
-		turn.z = 0f - Input.acceleration.x;
+		turn.z = -Input.acceleration.x;
 		transform.Rotate(turn * speed);
 	}
 }
