@@ -4,5 +4,5 @@ using UnityEngine;
 public class coloro : MonoBehaviour
 {
 	// The highlight of the current waypoint in points.
-	static public Color ah = Color.yellow;
+	static public Color highlight = Color.yellow;
 }

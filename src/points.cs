@@ -45,7 +45,7 @@ public class points : MonoBehaviour
 		
 		// Starts at 1, so Waypoint1 is current before any hit.
 		Progress = 1;
-		Waypoint1.renderer.material.color = coloro.ah;
+		Waypoint1.renderer.material.color = coloro.highlight;
 		
 		       // Only prval 3–9 hide waypoints here; 10 keeps all ten active.
 		       if (prval == 3)
@@ -117,7 +117,7 @@ public class points : MonoBehaviour
 	        Waypoint1.collider.enabled = false;		
 		// Waypoint2 is activated here; later waypoints instead get their collider enabled.
 		Waypoint2.active = true;	
-		Waypoint2.renderer.material.color = coloro.ah;
+		Waypoint2.renderer.material.color = coloro.highlight;
 		Waypoint1.renderer.material.color = Color.white;
 		arrow.GetComponent<arrow>().target = Waypoint2.transform;    
 		}
@@ -126,7 +126,7 @@ public class points : MonoBehaviour
 		{
 		       
         arrow.GetComponent<arrow>().target = Waypoint3.transform;
-        Waypoint3.renderer.material.color = coloro.ah;
+        Waypoint3.renderer.material.color = coloro.highlight;
 		Waypoint2.renderer.material.color = Color.white;	
 			Waypoint2.collider.enabled = false;	
 			// A waypoint's collider is enabled only once it becomes current.
@@ -146,7 +146,7 @@ public class points : MonoBehaviour
 	
 		if (Progress == 4)
 		{		       
-       		Waypoint4.renderer.material.color = coloro.ah;
+       		Waypoint4.renderer.material.color = coloro.highlight;
 		    Waypoint3.renderer.material.color = Color.white;	
 			Waypoint3.collider.enabled = false;	
 			if (prval >= 4) {
@@ -166,7 +166,7 @@ public class points : MonoBehaviour
 		
 		if (Progress == 5)
 		{		       
-        Waypoint5.renderer.material.color = coloro.ah;
+        Waypoint5.renderer.material.color = coloro.highlight;
 		Waypoint4.renderer.material.color = Color.white;	
 			Waypoint4.collider.enabled = false;	
 			if (prval >= 5){
@@ -184,7 +184,7 @@ public class points : MonoBehaviour
 		
 		if (Progress == 6)
 		{		       
-        Waypoint6.renderer.material.color = coloro.ah;
+        Waypoint6.renderer.material.color = coloro.highlight;
 		Waypoint5.renderer.material.color = Color.white;	
 			Waypoint5.collider.enabled = false;	
 			if (prval >= 6){
@@ -200,7 +200,7 @@ public class points : MonoBehaviour
 		
 		if (Progress == 7)
 		{		       
-        Waypoint7.renderer.material.color = coloro.ah;
+        Waypoint7.renderer.material.color = coloro.highlight;
 		Waypoint6.renderer.material.color = Color.white;	
 			Waypoint6.collider.enabled = false;	
 			if (prval >= 7){
@@ -216,7 +216,7 @@ public class points : MonoBehaviour
 		
 		if (Progress == 8)
 		{		       
-        Waypoint8.renderer.material.color = coloro.ah;
+        Waypoint8.renderer.material.color = coloro.highlight;
 		Waypoint7.renderer.material.color = Color.white;	
 		Waypoint7.collider.enabled = false;	
 			if (prval >= 8){
@@ -234,7 +234,7 @@ public class points : MonoBehaviour
 		
 		if (Progress == 9)
 		{		       
-        Waypoint9.renderer.material.color = coloro.ah;
+        Waypoint9.renderer.material.color = coloro.highlight;
 		Waypoint8.renderer.material.color = Color.white;	
 		Waypoint8.collider.enabled = false;	
 			if (prval >= 9){
@@ -251,7 +251,7 @@ public class points : MonoBehaviour
 		
 		if (Progress == 10)
 		{		       
-        Waypoint10.renderer.material.color = coloro.ah;
+        Waypoint10.renderer.material.color = coloro.highlight;
 		Waypoint9.renderer.material.color = Color.white;	
 			Waypoint9.collider.enabled = false;	
 			if (prval >= 10){

@@ -29,7 +29,7 @@ public class RaceTests : SceneTest
 		Engine.Contact(level.car, level.waypoints[0]);
 		Assert.Equal(2, level.race.Progress);
 		Assert.True(level.waypoints[1].active);
-		Assert.Equal(coloro.ah, level.waypoints[1].renderer.material.color);
+		Assert.Equal(coloro.highlight, level.waypoints[1].renderer.material.color);
 		Assert.Equal(Color.white, level.waypoints[0].renderer.material.color);
 		Assert.Same(level.waypoints[1].transform, level.arrow.GetComponent<arrow>().target);
 		Assert.Same(level.race.Sound, level.car.GetComponent<AudioSource>().played.Single());
